@@ -1,0 +1,19 @@
+using TorteRel.T4RDock.LicenseManager.ViewModel;
+using System.Windows;
+
+namespace TorteRel.T4RDock.LicenseManager.View
+{
+    /// <summary>
+    /// Interaction logic for LicenseManagerWindow.xaml
+    /// </summary>
+    public partial class LicenseManagerWindow : Window
+    {
+        public LicenseManagerWindow(LMWindowViewModel lmWindowVM)
+        {
+            // Set before InitializeComponent so XAML bindings resolve against the view model when
+            // loaded.
+            this.DataContext = lmWindowVM;
+            InitializeComponent();
+        }
+    }
+}

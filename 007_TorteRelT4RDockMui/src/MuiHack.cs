@@ -1,0 +1,11 @@
+using System.Windows.Media.Animation;
+
+namespace TorteRel.T4RDock.Mui
+{
+    public class MuiHack
+    {
+        public MuiHack()
+        {
+        }
+    }
+}
