@@ -2,7 +2,6 @@ using Xunit;
 
 namespace T4RDock.Tests
 {
-    [Collection("pipe")]
     public class ProxyTests
     {
         [Fact]

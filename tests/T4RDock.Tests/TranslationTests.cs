@@ -4,7 +4,6 @@ using Xunit;
 
 namespace T4RDock.Tests
 {
-    [Collection("appdomain")]
     public class TranslationTests
     {
         [Fact]

@@ -1,0 +1,9 @@
+namespace FenleTra.T4RDock.Services.Logger
+{
+    public enum LoggingLevel
+    {
+        Info,
+        Error,
+        Critical,
+    }
+}
