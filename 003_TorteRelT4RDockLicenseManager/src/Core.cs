@@ -55,7 +55,7 @@ namespace TorteRel.T4RDock.LicenseManager
             }
             catch (Exception ex)
             {
-                LoggerInternal.WriteLine("ErrId:62427d6e17ba4d5c978726c435088efb\nUnexpected error occurred", ex, LogLevel.ERROR);
+                LoggerInternal.WriteLine("ErrId:62427d6e17ba4d5c978726c435088efb\nUnexpected error occurred", ex, LoggingLevel.Error);
                 // On an unexpected error the transaction is rolled back and Result keeps whatever
                 // it held before the throw.
                 if (_transaction.GetStatus() == TransactionStatus.Started)
@@ -79,7 +79,7 @@ namespace TorteRel.T4RDock.LicenseManager
             }
             catch (Exception ex)
             {
-                LoggerInternal.WriteLine("ErrId:0bfc575bdde747d8b195beeba3dcd086\nUnexpected error occurred", ex, LogLevel.ERROR);
+                LoggerInternal.WriteLine("ErrId:0bfc575bdde747d8b195beeba3dcd086\nUnexpected error occurred", ex, LoggingLevel.Error);
                 // Cancelled makes Start roll the transaction back.
                 return Result.Cancelled;
             }

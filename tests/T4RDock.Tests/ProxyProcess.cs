@@ -16,7 +16,7 @@ namespace T4RDock.Tests
         public ProxyProcess()
         {
             var start = new ProcessStartInfo("dotnet") { UseShellExecute = false };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, PipeName + ".dll"));
+            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "proxy", PipeName + ".dll"));
             _process = Process.Start(start)!;
             using var probe = new NamedPipeClientStream(".", PipeName, PipeDirection.InOut);
             probe.Connect(20000);

@@ -23,6 +23,9 @@ namespace TorteRel.T4RDock.LicenseManager.View
         private bool _modalContentVisible;
         private ModalContentWindowType _modalWindowType;
         private string _modalMessage;
+        private readonly System.Action _activateHandler;
+        private readonly System.Action<ErrorOccuredEventArgs> _errorHandler;
+        private readonly System.Action _deactivateHandler;
 
         public IActivationViewModel ActivationVm { get => _activationViewModel; }
         public bool ModalContentVisible { get => _modalContentVisible; set { _modalContentVisible = value; OnPropertyChanged(nameof(ModalContentVisible)); } }
@@ -42,16 +45,29 @@ namespace TorteRel.T4RDock.LicenseManager.View
 
             CloseModalWindowCommand = new RelayCommand(CloseModalWindow);
 
-            // Subscriptions are never removed, and the aggregator is shared, so each new window
-            // adds another handler to the same events.
-            _eventAggregator.GetEvent<StartActivationEvent>().Subscribe(async () => { await ActivateAppsAcync(); });
+            // The aggregator is shared by every window, so the handlers are kept to be removed
+            // by Unsubscribe when this window closes.
+            _activateHandler = async () => { await ActivateAppsAcync(); };
+            _errorHandler = ShowErrorMessage;
+            _deactivateHandler = async () => { await DeactivateLicensesAsync(); };
+            _eventAggregator.GetEvent<StartActivationEvent>().Subscribe(_activateHandler);
 
-            _eventAggregator.GetEvent<ErrorOccuredEvent>().Subscribe(ShowErrorMessage);
+            _eventAggregator.GetEvent<ErrorOccuredEvent>().Subscribe(_errorHandler);
 
-            _eventAggregator.GetEvent<DeactivateEvent>().Subscribe(async () => { await DeactivateLicensesAsync(); });
+            _eventAggregator.GetEvent<DeactivateEvent>().Subscribe(_deactivateHandler);
 
             // Runs after the subscriptions so that events raised during it are handled here.
             _activationViewModel.ManageLicenses();
+        }
+
+        /// <summary>
+        /// Ends this window's subscriptions to the shared aggregator.
+        /// </summary>
+        public void Unsubscribe()
+        {
+            _eventAggregator.GetEvent<StartActivationEvent>().Unsubscribe(_activateHandler);
+            _eventAggregator.GetEvent<ErrorOccuredEvent>().Unsubscribe(_errorHandler);
+            _eventAggregator.GetEvent<DeactivateEvent>().Unsubscribe(_deactivateHandler);
         }
 
         private void CloseModalWindow(object obj)
@@ -88,8 +104,8 @@ namespace TorteRel.T4RDock.LicenseManager.View
         {
             ShowAwaitingProgress();
             var activatedApps = await _activationViewModel.ActivateAppsAsync();
-            // When nothing is activated, the progress overlay stays visible and no message
-            // replaces it.
+            // When nothing is activated, the activation view model has already published the
+            // refusal, which replaces the progress overlay through ShowErrorMessage.
             if (activatedApps.Count > 0)
             {
                 ShowMessage($"Activaton successfull!");
@@ -147,7 +163,7 @@ namespace TorteRel.T4RDock.LicenseManager.View
                 LoggerInternal.WriteLine(
                         "ErrId:ab1ea46475de430bb47ad6ce4946af63\nUnexpected error occurred",
                         ex,
-                        LogLevel.ERROR
+                        LoggingLevel.Error
                     );
             }
         }

@@ -1,4 +1,3 @@
-using TorteRel.T4RDock.LicenseManager.ViewModel;
 using System.Windows;
 
 namespace TorteRel.T4RDock.LicenseManager.View
@@ -14,6 +13,8 @@ namespace TorteRel.T4RDock.LicenseManager.View
             // loaded.
             this.DataContext = lmWindowVM;
             InitializeComponent();
+            // The view model's subscriptions to the shared aggregator end with this window.
+            Closed += (sender, e) => lmWindowVM.Unsubscribe();
         }
     }
 }

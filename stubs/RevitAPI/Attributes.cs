@@ -1,0 +1,32 @@
+// Stand-in for Revit's API attributes: only what the add-in uses.
+using System;
+
+namespace Autodesk.Revit.Attributes
+{
+    public enum TransactionMode
+    {
+        Manual,
+        ReadOnly,
+    }
+
+    public enum RegenerationOption
+    {
+        Manual,
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public class TransactionAttribute : Attribute
+    {
+        public TransactionAttribute(TransactionMode mode) { Mode = mode; }
+
+        public TransactionMode Mode { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public class RegenerationAttribute : Attribute
+    {
+        public RegenerationAttribute(RegenerationOption option) { Option = option; }
+
+        public RegenerationOption Option { get; }
+    }
+}
