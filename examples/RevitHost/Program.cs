@@ -5,12 +5,16 @@ using System.Windows;
 using System.Xml.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using TorteRel.T4RDock.LicenseManager;
+using TorteRel.T4RDock.UI.ViewModels;
+using TorteRel.T4RDock.UI.Views;
 
 namespace RevitHost
 {
     /// <summary>
     /// Plays Revit's part, no more: reads the add-in manifest, starts the add-in, prints the ribbon
-    /// it made and runs its "Manage licenses" button as Revit would, with a document open.
+    /// it made and runs its "Manage licenses" button as Revit would, with a document open; then sets
+    /// up the dock's pane as Revit does a dockable pane and shows it.
     /// </summary>
     public static class Program
     {
@@ -45,6 +49,15 @@ namespace RevitHost
             var commandData = new ExternalCommandData(new UIApplication(new UIDocument(new Document("Example.rvt"))));
             string message = "";
             Console.WriteLine($"{manageLicenses.Text}: {command.Execute(commandData, ref message, new ElementSet())}");
+
+            var pane = new MainWindow(new MainViewModel(), DataLoader.EventAggregator);
+            var paneData = new DockablePaneProviderData();
+            pane.SetupDockablePane(paneData);
+            Console.WriteLine($"Dock pane: {paneData.InitialState.DockPosition}, behind {paneData.InitialState.TabBehind.Name}, visible by default: {paneData.VisibleByDefault}");
+            if (paneData.VisibleByDefault)
+            {
+                new Window { Title = "IXSATO Dock", Content = paneData.FrameworkElement, SizeToContent = SizeToContent.WidthAndHeight }.ShowDialog();
+            }
 
             addInApplication.OnShutdown(ribbon);
             application.Shutdown();

@@ -52,7 +52,24 @@ namespace T4RDock.Tests
 
             DataLoader.Initialize(new EventAggregator());
 
-            Assert.Empty(((ActivationViewModel)OpenWindow().ActivationVm).Licenses);
+            var window = OpenWindow();
+            Assert.Empty(((ActivationViewModel)window.ActivationVm).Licenses);
+            Activate(window);
+            Assert.Equal("There is no app to activate.", window.ModalMessage);
+        }
+
+        [Fact]
+        public void Deactivating_a_licence_the_engine_refuses_throws_the_refusal()
+        {
+            using var appData = new TemporaryAppData();
+            using var proxy = new ProxyProcess();
+            DataLoader.Initialize(new EventAggregator());
+            var activation = (ActivationViewModel)DataLoader.ActivationViewModel;
+            activation.SelectedLicense = new TorteRel.T4RDock.Models.Product { ShortName = "SmartWalls" };
+
+            var refusal = Assert.Throws<Tallenex.DockLicensing.DockLicensingException>(() => activation.Deactivate());
+
+            Assert.Equal("Deactivation of SmartWalls refused: no licence server is available.", refusal.Message);
         }
 
         [Fact]

@@ -18,6 +18,8 @@ namespace T4RDock.Tests
             string activate = ProxyProcess.Request("activate SmartWalls");
             Assert.Contains("\"success\":0", activate);
             Assert.Contains("Activation of SmartWalls refused", activate);
+
+            Assert.Contains("Unknown request", ProxyProcess.Request("remove SmartWalls"));
         }
     }
 }
