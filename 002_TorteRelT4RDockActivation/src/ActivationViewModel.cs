@@ -108,10 +108,22 @@ namespace TorteRel.T4RDock.Activation
             return activated;
         }
 
+        /// <summary>
+        /// A refusal, or a proxy that does not answer, is published as an error and nothing is
+        /// returned.
+        /// </summary>
         public List<string> Deactivate()
         {
             string shortName = SelectedLicense.ShortName;
-            Request("deactivate", shortName);
+            try
+            {
+                Request("deactivate", shortName);
+            }
+            catch (DockLicensingException ex)
+            {
+                _eventAggregator.GetEvent<ErrorOccuredEvent>().Publish(new ErrorOccuredEventArgs(ex.Message));
+                return new List<string>();
+            }
             return new List<string> { shortName };
         }
 

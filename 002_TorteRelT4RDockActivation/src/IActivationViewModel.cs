@@ -15,7 +15,7 @@ namespace TorteRel.T4RDock.Activation
         /// <summary>Activates every product not yet activated; returns the activated short names.</summary>
         Task<List<string>> ActivateAppsAsync();
 
-        /// <summary>Deactivates the selected licence; returns its short name.</summary>
+        /// <summary>Deactivates the selected licence; returns its short name, or, when refused, publishes the refusal as an error and returns an empty list.</summary>
         List<string> Deactivate();
 
         void SetAppActivationStatus(Product product);

@@ -59,17 +59,20 @@ namespace T4RDock.Tests
         }
 
         [Fact]
-        public void Deactivating_a_licence_the_engine_refuses_throws_the_refusal()
+        public void A_refused_deactivation_returns_nothing_and_shows_the_refusal()
         {
             using var appData = new TemporaryAppData();
             using var proxy = new ProxyProcess();
             DataLoader.Initialize(new EventAggregator());
+            var window = OpenWindow();
             var activation = (ActivationViewModel)DataLoader.ActivationViewModel;
             activation.SelectedLicense = new TorteRel.T4RDock.Models.Product { ShortName = "SmartWalls" };
 
-            var refusal = Assert.Throws<Tallenex.DockLicensing.DockLicensingException>(() => activation.Deactivate());
+            var deactivated = activation.Deactivate();
 
-            Assert.Equal("Deactivation of SmartWalls refused: no licence server is available.", refusal.Message);
+            Assert.Empty(deactivated);
+            Assert.Equal((ModalContentWindowType.MessageBox, "Deactivation of SmartWalls refused: no licence server is available.", true),
+                (window.ModalWindowType, window.ModalMessage, window.ModalContentVisible));
         }
 
         [Fact]
