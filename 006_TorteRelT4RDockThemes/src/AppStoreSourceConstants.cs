@@ -2,7 +2,7 @@ namespace TorteRel.T4RDock.Themes;
 
 public class AppStoreSourceConstants
 {
-    private static string AppStoreSourceUrl = "http://api.appstore.example/public/vendors/";
+    private static string AppStoreSourceUrl = "https://api.appstore.example/public/vendors/";
     public static string SupportRequestUrl = "http://vendor.example/v1/products/dock/support";
 
     /// <summary>

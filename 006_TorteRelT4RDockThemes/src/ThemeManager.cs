@@ -248,7 +248,7 @@ public static class ThemeManager
         var val = "";
         try
         {
-            val = SelectedThemeResources["ContentTabURL"].ToString();
+            val = SelectedThemeResources["ContentTabURL"]?.ToString();
             if (string.IsNullOrWhiteSpace(val)) val = "http://appstore.vendor.example/2014/Content/ContentTab.xml";
         }
         catch
@@ -263,7 +263,7 @@ public static class ThemeManager
         var val = "";
         try
         {
-            val = SelectedThemeResources["GettingStartedURL"].ToString();
+            val = SelectedThemeResources["GettingStartedURL"]?.ToString();
             if (string.IsNullOrWhiteSpace(val)) val = "http://www.gettingstarted.example/";
         }
         catch
@@ -278,7 +278,7 @@ public static class ThemeManager
         var val = "";
         try
         {
-            val = SelectedThemeResources["RssNewsFeedXPATH"].ToString();
+            val = SelectedThemeResources["RssNewsFeedXPATH"]?.ToString();
             if (string.IsNullOrWhiteSpace(val)) val = "//item";
         }
         catch
