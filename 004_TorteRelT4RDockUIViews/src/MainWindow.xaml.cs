@@ -47,14 +47,14 @@ namespace TorteRel.T4RDock.UI.Views
             _eventAggregator.GetEvent<StartupWindowLoadedEvent>().Publish();          
         }
         /// <summary>
-        /// Revit calls this when the pane is registered; by default the pane docks on the right,
-        /// tabbed behind the Properties palette.
+        /// Revit calls this when the pane is registered; by default the pane is tabbed behind the
+        /// Properties palette.
         /// </summary>
         public void SetupDockablePane(DockablePaneProviderData data)
         {
             data.FrameworkElement = (FrameworkElement)this;
             data.InitialState = new DockablePaneState();
-            data.InitialState.DockPosition = DockPosition.Right;
+            data.InitialState.DockPosition = DockPosition.Tabbed;
             data.InitialState.TabBehind = DockablePanes.BuiltInDockablePanes.PropertiesPalette;
 
             // Needed so when user unhide the dock the default size is used
