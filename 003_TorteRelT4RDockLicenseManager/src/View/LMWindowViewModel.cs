@@ -165,6 +165,8 @@ namespace TorteRel.T4RDock.LicenseManager.View
                         ex,
                         LoggingLevel.Error
                     );
+                ShowMessage($"Deactivation failed: {ex.Message}");
+                _activationViewModel.ManageLicenses();
             }
         }
     }
