@@ -28,19 +28,19 @@ public class ConfigAppDomain
     /// A stored value of any type comes back through ToString. An absent key or an error yields the
     /// default.
     /// </summary>
-    public static string GetValue(string code, string defaulValue)
+    public static string GetValue(string code, string defaultValue)
     {
         try
         {
             var value = AppDomain.CurrentDomain.GetData(code);
             if (value != null) return value.ToString();
-            return defaulValue;
+            return defaultValue;
         }
         catch
         {
         }
 
-        return defaulValue;
+        return defaultValue;
     }
 
     public static void SetDesiredLanguage(string twoLetterIsoLanguage)

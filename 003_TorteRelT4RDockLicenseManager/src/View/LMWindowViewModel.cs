@@ -47,7 +47,7 @@ namespace TorteRel.T4RDock.LicenseManager.View
 
             // The aggregator is shared by every window, so the handlers are kept to be removed
             // by Unsubscribe when this window closes.
-            _activateHandler = async () => { await ActivateAppsAcync(); };
+            _activateHandler = async () => { await ActivateAppsAsync(); };
             _errorHandler = ShowErrorMessage;
             _deactivateHandler = async () => { await DeactivateLicensesAsync(); };
             _eventAggregator.GetEvent<StartActivationEvent>().Subscribe(_activateHandler);
@@ -100,7 +100,7 @@ namespace TorteRel.T4RDock.LicenseManager.View
             ModalContentVisible = true;
         }
 
-        private async Task ActivateAppsAcync()
+        private async Task ActivateAppsAsync()
         {
             ShowAwaitingProgress();
             var activatedApps = await _activationViewModel.ActivateAppsAsync();
