@@ -52,7 +52,7 @@ namespace TorteRel.T4RDock.UI.Views
         /// </summary>
         public void SetupDockablePane(DockablePaneProviderData data)
         {
-            data.FrameworkElement = (FrameworkElement)this;
+            data.FrameworkElement = this;
             data.InitialState = new DockablePaneState();
             data.InitialState.DockPosition = DockPosition.Tabbed;
             data.InitialState.TabBehind = DockablePanes.BuiltInDockablePanes.PropertiesPalette;

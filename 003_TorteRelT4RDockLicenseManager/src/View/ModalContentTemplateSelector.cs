@@ -22,10 +22,8 @@ namespace TorteRel.T4RDock.LicenseManager.View
         {
             try
             {
-                if (item != null && item is LMWindowViewModel)
+                if (item is LMWindowViewModel lmViewModel)
                 {
-                    var lmViewModel = item as LMWindowViewModel;
-
                     /*workaround for selecting different DataTemplates as ContentTemplate*/
                     PropertyChangedEventHandler lambda = null;
                     // The selector runs again only when the presenter's selector is reset, so

@@ -19,9 +19,6 @@ namespace FenleTra.T4RDock.Services.Logger
 
         public static void WriteLine(Exception ex, string message) => WriteLine(message, ex, LoggingLevel.Error);
 
-        /// <summary>The number is a LoggingLevel: 0 Info, 1 Error, 2 Critical.</summary>
-        public static void WriteLine(string message, Exception ex, int level) => WriteLine(message, ex, (LoggingLevel)level);
-
         public static void WriteLine(string message, Exception ex, LoggingLevel level)
         {
             try

@@ -8,8 +8,6 @@ using System.Diagnostics;
 using System.Reflection;
 using FenleTra.T4RDock.Services.Logger;
 
-using LoggerInternal = FenleTra.T4RDock.Services.Logger.LoggerInternal;
-
 namespace TorteRel.T4RDock.UI.Views.Controls.ActivatedPack
 {
     /// <summary>
@@ -56,14 +54,14 @@ namespace TorteRel.T4RDock.UI.Views.Controls.ActivatedPack
                     {
                         LoggerInternal.WriteLine("ErrId:a94a55f9a7c845a9b1255aeae31c20c8" +
                                                  "\nUnexpected error occurred" +
-                                                 "\nINACTIVE PRODUCT: Browser dispose failure", ex, 1);
+                                                 "\nINACTIVE PRODUCT: Browser dispose failure", ex, LoggingLevel.Error);
                     }
                 };
             }
             catch (Exception ex)
             {
                 LoggerInternal.WriteLine("ErrId:9be097454ce34b6b93d57a21990b3d63" +
-                    "\nUnexpected error occurred", ex, 1);
+                    "\nUnexpected error occurred", ex, LoggingLevel.Error);
             }
         }
 
@@ -119,7 +117,7 @@ namespace TorteRel.T4RDock.UI.Views.Controls.ActivatedPack
             {
                 LoggerInternal.WriteLine("ErrId:2b1be2b6763b406182a694ed6f3b407b" +
                     "\nUnexpected error occurred" +
-                    "\nINACTIVE PRODUCT: Browser exception", ex, 1);
+                    "\nINACTIVE PRODUCT: Browser exception", ex, LoggingLevel.Error);
             }
         }
 
