@@ -1,13 +1,12 @@
 using System;
 using System.Globalization;
 using System.Windows;
-using System.Windows.Controls; // UserControl
+using System.Windows.Controls;
 using System.Windows.Data;
-using System.Windows.Markup; // IComponentConnector
 
 namespace TorteRel.T4RDock.Activation
 {
-    public partial class ActivationField : UserControl, IComponentConnector
+    public partial class ActivationField : UserControl
     {
         public ActivationField()
         {
@@ -15,7 +14,7 @@ namespace TorteRel.T4RDock.Activation
         }
     }
 
-    public partial class AdvancedOptionsControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class AdvancedOptionsControl : UserControl
     {
         public AdvancedOptionsControl()
         {
@@ -23,7 +22,7 @@ namespace TorteRel.T4RDock.Activation
         }
     }
 
-    public partial class AvailableCheckoutsView : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class AvailableCheckoutsView : UserControl
     {
         public AvailableCheckoutsView()
         {
@@ -31,7 +30,7 @@ namespace TorteRel.T4RDock.Activation
         }
     }
 
-    public partial class ClientInfoControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class ClientInfoControl : UserControl
     {
         public ClientInfoControl()
         {
@@ -39,7 +38,7 @@ namespace TorteRel.T4RDock.Activation
         }
     }
 
-    public partial class ClientInfoStandaloneActivationControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class ClientInfoStandaloneActivationControl : UserControl
     {
         public ClientInfoStandaloneActivationControl()
         {
@@ -47,7 +46,7 @@ namespace TorteRel.T4RDock.Activation
         }
     }
 
-    public partial class BorrowedLicenseList : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class BorrowedLicenseList : UserControl
     {
         public BorrowedLicenseList()
         {
@@ -55,7 +54,7 @@ namespace TorteRel.T4RDock.Activation
         }
     }
 
-    public partial class FreeToolForm : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class FreeToolForm : UserControl
     {
         public FreeToolForm()
         {
@@ -63,7 +62,7 @@ namespace TorteRel.T4RDock.Activation
         }
     }
 
-    public partial class ManualActivationControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class ManualActivationControl : UserControl
     {
         public ManualActivationControl()
         {
@@ -71,7 +70,7 @@ namespace TorteRel.T4RDock.Activation
         }
     }
 
-    public partial class TrialRequestFormControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class TrialRequestFormControl : UserControl
     {
         public TrialRequestFormControl()
         {

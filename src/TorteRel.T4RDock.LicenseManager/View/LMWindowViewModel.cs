@@ -119,8 +119,7 @@ namespace TorteRel.T4RDock.LicenseManager.View
             // deactivation cannot proceed.
             if (!InternetConnectionService.ServerConnectionAvailable())
             {
-                var msg = "Internet connection is required for license deactivation.";
-                ShowMessage(msg);
+                ShowMessage("Internet connection is required for license deactivation.");
                 return;
             }
 
